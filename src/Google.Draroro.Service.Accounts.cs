@@ -535,6 +535,841 @@ namespace Google.Draroro.Service.Accounts
         #endregion
 
     }
+    /// <summary>
+    ///  Represents persisted state of currently added accounts
+    /// </summary>
+    [System.Diagnostics.DebuggerDisplay("{ToString(),nq}")]
+    public sealed class PersistedAccountsState : Google.Protobuf.IMessage<Google.Draroro.Service.Accounts.PersistedAccountsState>, Google.Protobuf.IMessage, System.IEquatable<Google.Draroro.Service.Accounts.PersistedAccountsState>, Google.Protobuf.IDeepCloneable<Google.Draroro.Service.Accounts.PersistedAccountsState>, Google.Protobuf.IBufferMessage
+    {
+        private static readonly pb::MessageParser<PersistedAccountsState> _parser = new pb::MessageParser<PersistedAccountsState>(() => new PersistedAccountsState());
+        private pb::UnknownFieldSet _unknownFields;
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        public static pb::MessageParser<PersistedAccountsState> Parser { get { return _parser; } }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        public static pbr::MessageDescriptor Descriptor {
+          get { return global::Google.Draroro.Service.Accounts.AccountsStrippedReflection.Descriptor.MessageTypes[1]; }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        pbr::MessageDescriptor pb::IMessage.Descriptor {
+          get { return Descriptor; }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        public PersistedAccountsState() {
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        public PersistedAccountsState(PersistedAccountsState other) : this() {
+          accounts_ = other.accounts_.Clone();
+          foregroundAccountEmail_ = other.foregroundAccountEmail_;
+          _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        public PersistedAccountsState Clone() {
+          return new PersistedAccountsState(this);
+        }
+
+        /// <summary>Field number for the "accounts" field.</summary>
+        public const int AccountsFieldNumber = 1;
+        private static readonly pbc::MapField<string, global::Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount>.Codec _map_accounts_codec
+            = new pbc::MapField<string, global::Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount>.Codec(pb::FieldCodec.ForString(10, ""), pb::FieldCodec.ForMessage(18, global::Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Parser), 10);
+        private readonly pbc::MapField<string, global::Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount> accounts_ = new pbc::MapField<string, global::Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount>();
+        [System.Diagnostics.DebuggerNonUserCode]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        public pbc::MapField<string, global::Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount> Accounts
+        {
+            get { return accounts_; }
+        }
+
+        /// <summary>Field number for the "foreground_account_email" field.</summary>
+        public const int ForegroundAccountEmailFieldNumber = 2;
+        private string foregroundAccountEmail_ = "";
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        public string ForegroundAccountEmail {
+          get { return foregroundAccountEmail_; }
+          set {
+            foregroundAccountEmail_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+          }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        public override bool Equals(object other) {
+          return Equals(other as PersistedAccountsState);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        public bool Equals(PersistedAccountsState other) {
+          if (ReferenceEquals(other, null)) {
+            return false;
+          }
+          if (ReferenceEquals(other, this)) {
+            return true;
+          }
+          if (!Accounts.Equals(other.Accounts)) return false;
+          if (ForegroundAccountEmail != other.ForegroundAccountEmail) return false;
+          return Equals(_unknownFields, other._unknownFields);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        public override int GetHashCode() {
+          int hash = 1;
+          hash ^= Accounts.GetHashCode();
+          if (ForegroundAccountEmail.Length != 0) hash ^= ForegroundAccountEmail.GetHashCode();
+          if (_unknownFields != null) {
+            hash ^= _unknownFields.GetHashCode();
+          }
+          return hash;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        public override string ToString() {
+          return pb::JsonFormatter.ToDiagnosticString(this);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        public void WriteTo(pb::CodedOutputStream output) {
+          output.WriteRawMessage(this);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
+          accounts_.WriteTo(ref output, _map_accounts_codec);
+          if (ForegroundAccountEmail.Length != 0) {
+            output.WriteRawTag(18);
+            output.WriteString(ForegroundAccountEmail);
+          }
+          if (_unknownFields != null) {
+            _unknownFields.WriteTo(ref output);
+          }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        public int CalculateSize() {
+          int size = 0;
+          size += accounts_.CalculateSize(_map_accounts_codec);
+          if (ForegroundAccountEmail.Length != 0) {
+            size += 1 + pb::CodedOutputStream.ComputeStringSize(ForegroundAccountEmail);
+          }
+          if (_unknownFields != null) {
+            size += _unknownFields.CalculateSize();
+          }
+          return size;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        public void MergeFrom(PersistedAccountsState other) {
+          if (other == null) {
+            return;
+          }
+          accounts_.MergeFrom(other.accounts_);
+          if (other.ForegroundAccountEmail.Length != 0) {
+            ForegroundAccountEmail = other.ForegroundAccountEmail;
+          }
+          _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        public void MergeFrom(pb::CodedInputStream input) {
+          input.ReadRawMessage(this);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        void pb::IBufferMessage.InternalMergeFrom(ref pb::ParseContext input) {
+          uint tag;
+          while ((tag = input.ReadTag()) != 0) {
+            if ((tag & 7) == 4) {
+              return;
+            }
+            switch(tag) {
+              default:
+                _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+                break;
+              case 10: {
+                accounts_.AddEntriesFrom(ref input, _map_accounts_codec);
+                break;
+              }
+              case 18: {
+                ForegroundAccountEmail = input.ReadString();
+                break;
+              }
+            }
+          }
+        }
+
+        #region Nested types
+        /// <summary>
+        /// Holder for nested types.
+        /// </summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+        public static partial class Types
+        {
+            [System.Diagnostics.DebuggerDisplay("{ToString(),nq}")]
+            public sealed class EncryptedAccount : Google.Protobuf.IMessage<Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount>, Google.Protobuf.IMessage, System.IEquatable<Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount>, Google.Protobuf.IDeepCloneable<Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount>, Google.Protobuf.IBufferMessage
+            {
+                private static readonly pb::MessageParser<EncryptedAccount> _parser = new pb::MessageParser<EncryptedAccount>(() => new EncryptedAccount());
+                private pb::UnknownFieldSet _unknownFields;
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public static pb::MessageParser<EncryptedAccount> Parser { get { return _parser; } }
+
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public static pbr::MessageDescriptor Descriptor {
+                  get { return global::Google.Draroro.Service.Accounts.PersistedAccountsState.Descriptor.NestedTypes[1]; }
+                }
+
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                pbr::MessageDescriptor pb::IMessage.Descriptor {
+                  get { return Descriptor; }
+                }
+
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public EncryptedAccount() {
+                }
+
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public EncryptedAccount(EncryptedAccount other) : this() {
+                  email_ = other.email_;
+                  isOnboarded_ = other.isOnboarded_;
+                  refreshToken_ = other.refreshToken_;
+                  accessTokenData_ = other.accessTokenData_ != null ? other.accessTokenData_.Clone() : null;
+                  identityId_ = other.identityId_ != null ? other.identityId_.Clone() : null;
+                  _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
+                }
+
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public EncryptedAccount Clone() {
+                  return new EncryptedAccount(this);
+                }
+
+                /// <summary>Field number for the "email" field.</summary>
+                public const int EmailFieldNumber = 1;
+                private string email_ = "";
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public string Email {
+                  get { return email_; }
+                  set {
+                    email_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+                  }
+                }
+
+                /// <summary>Field number for the "is_onboarded" field.</summary>
+                public const int IsOnboardedFieldNumber = 2;
+                private bool isOnboarded_;
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public bool IsOnboarded {
+                  get { return isOnboarded_; }
+                  set {
+                    isOnboarded_ = value;
+                  }
+                }
+
+                /// <summary>Field number for the "refresh_token" field.</summary>
+                public const int RefreshTokenFieldNumber = 3;
+                private string refreshToken_ = "";
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public string RefreshToken {
+                  get { return refreshToken_; }
+                  set {
+                    refreshToken_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+                  }
+                }
+
+                /// <summary>Field number for the "access_token_data" field.</summary>
+                public const int AccessTokenDataFieldNumber = 4;
+                private global::Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Types.AccessTokenData accessTokenData_;
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public global::Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Types.AccessTokenData AccessTokenData {
+                  get { return accessTokenData_; }
+                  set {
+                    accessTokenData_ = value;
+                  }
+                }
+
+                /// <summary>Field number for the "identity_id" field.</summary>
+                public const int IdentityIdFieldNumber = 5;
+                private global::Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Types.IdentityId identityId_;
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public global::Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Types.IdentityId IdentityId {
+                  get { return identityId_; }
+                  set {
+                    identityId_ = value;
+                  }
+                }
+
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public override bool Equals(object other) {
+                  return Equals(other as EncryptedAccount);
+                }
+
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public bool Equals(EncryptedAccount other) {
+                  if (ReferenceEquals(other, null)) {
+                    return false;
+                  }
+                  if (ReferenceEquals(other, this)) {
+                    return true;
+                  }
+                  if (Email != other.Email) return false;
+                  if (IsOnboarded != other.IsOnboarded) return false;
+                  if (RefreshToken != other.RefreshToken) return false;
+                  if (!object.Equals(AccessTokenData, other.AccessTokenData)) return false;
+                  if (!object.Equals(IdentityId, other.IdentityId)) return false;
+                  return Equals(_unknownFields, other._unknownFields);
+                }
+
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public override int GetHashCode() {
+                  int hash = 1;
+                  if (Email.Length != 0) hash ^= Email.GetHashCode();
+                  if (IsOnboarded != false) hash ^= IsOnboarded.GetHashCode();
+                  if (RefreshToken.Length != 0) hash ^= RefreshToken.GetHashCode();
+                  if (accessTokenData_ != null) hash ^= AccessTokenData.GetHashCode();
+                  if (identityId_ != null) hash ^= IdentityId.GetHashCode();
+                  if (_unknownFields != null) {
+                    hash ^= _unknownFields.GetHashCode();
+                  }
+                  return hash;
+                }
+
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public override string ToString() {
+                  return pb::JsonFormatter.ToDiagnosticString(this);
+                }
+
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public void WriteTo(pb::CodedOutputStream output) {
+                  output.WriteRawMessage(this);
+                }
+
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
+                  if (Email.Length != 0) {
+                    output.WriteRawTag(10);
+                    output.WriteString(Email);
+                  }
+                  if (IsOnboarded != false) {
+                    output.WriteRawTag(16);
+                    output.WriteBool(IsOnboarded);
+                  }
+                  if (RefreshToken.Length != 0) {
+                    output.WriteRawTag(26);
+                    output.WriteString(RefreshToken);
+                  }
+                  if (accessTokenData_ != null) {
+                    output.WriteRawTag(34);
+                    output.WriteMessage(AccessTokenData);
+                  }
+                  if (identityId_ != null) {
+                    output.WriteRawTag(42);
+                    output.WriteMessage(IdentityId);
+                  }
+                  if (_unknownFields != null) {
+                    _unknownFields.WriteTo(ref output);
+                  }
+                }
+
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public int CalculateSize() {
+                  int size = 0;
+                  if (Email.Length != 0) {
+                    size += 1 + pb::CodedOutputStream.ComputeStringSize(Email);
+                  }
+                  if (IsOnboarded != false) {
+                    size += 1 + 1;
+                  }
+                  if (RefreshToken.Length != 0) {
+                    size += 1 + pb::CodedOutputStream.ComputeStringSize(RefreshToken);
+                  }
+                  if (accessTokenData_ != null) {
+                    size += 1 + pb::CodedOutputStream.ComputeMessageSize(AccessTokenData);
+                  }
+                  if (identityId_ != null) {
+                    size += 1 + pb::CodedOutputStream.ComputeMessageSize(IdentityId);
+                  }
+                  if (_unknownFields != null) {
+                    size += _unknownFields.CalculateSize();
+                  }
+                  return size;
+                }
+
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public void MergeFrom(EncryptedAccount other) {
+                  if (other == null) {
+                    return;
+                  }
+                  if (other.Email.Length != 0) {
+                    Email = other.Email;
+                  }
+                  if (other.IsOnboarded != false) {
+                    IsOnboarded = other.IsOnboarded;
+                  }
+                  if (other.RefreshToken.Length != 0) {
+                    RefreshToken = other.RefreshToken;
+                  }
+                  if (other.accessTokenData_ != null) {
+                    if (accessTokenData_ == null) {
+                      AccessTokenData = new global::Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Types.AccessTokenData();
+                    }
+                    AccessTokenData.MergeFrom(other.AccessTokenData);
+                  }
+                  if (other.identityId_ != null) {
+                    if (identityId_ == null) {
+                      IdentityId = new global::Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Types.IdentityId();
+                    }
+                    IdentityId.MergeFrom(other.IdentityId);
+                  }
+                  _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+                }
+
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public void MergeFrom(pb::CodedInputStream input) {
+                  input.ReadRawMessage(this);
+                }
+
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                void pb::IBufferMessage.InternalMergeFrom(ref pb::ParseContext input) {
+                  uint tag;
+                  while ((tag = input.ReadTag()) != 0) {
+                    if ((tag & 7) == 4) {
+                      return;
+                    }
+                    switch(tag) {
+                      default:
+                        _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+                        break;
+                      case 10: {
+                        Email = input.ReadString();
+                        break;
+                      }
+                      case 16: {
+                        IsOnboarded = input.ReadBool();
+                        break;
+                      }
+                      case 26: {
+                        RefreshToken = input.ReadString();
+                        break;
+                      }
+                      case 34: {
+                        if (accessTokenData_ == null) {
+                          AccessTokenData = new global::Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Types.AccessTokenData();
+                        }
+                        input.ReadMessage(AccessTokenData);
+                        break;
+                      }
+                      case 42: {
+                        if (identityId_ == null) {
+                          IdentityId = new global::Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Types.IdentityId();
+                        }
+                        input.ReadMessage(IdentityId);
+                        break;
+                      }
+                    }
+                  }
+                }
+
+                #region Nested types
+                /// <summary>
+                /// Holder for nested types.
+                /// </summary>
+                [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                public static partial class Types
+                {
+                    [System.Diagnostics.DebuggerDisplay("{ToString(),nq}")]
+                    public sealed class AccessTokenData : Google.Protobuf.IMessage<Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Types.AccessTokenData>, Google.Protobuf.IMessage, System.IEquatable<Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Types.AccessTokenData>, Google.Protobuf.IDeepCloneable<Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Types.AccessTokenData>, Google.Protobuf.IBufferMessage
+                    {
+                        private static readonly pb::MessageParser<AccessTokenData> _parser = new pb::MessageParser<AccessTokenData>(() => new AccessTokenData());
+                        private pb::UnknownFieldSet _unknownFields;
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public static pb::MessageParser<AccessTokenData> Parser { get { return _parser; } }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public static pbr::MessageDescriptor Descriptor {
+                          get { return global::Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Descriptor.NestedTypes[0]; }
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        pbr::MessageDescriptor pb::IMessage.Descriptor {
+                          get { return Descriptor; }
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public AccessTokenData() {
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public AccessTokenData(AccessTokenData other) : this() {
+                          accessToken_ = other.accessToken_;
+                          accessTokenExpirationTimeUtcTicks_ = other.accessTokenExpirationTimeUtcTicks_;
+                          _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public AccessTokenData Clone() {
+                          return new AccessTokenData(this);
+                        }
+
+                        /// <summary>Field number for the "access_token" field.</summary>
+                        public const int AccessTokenFieldNumber = 1;
+                        private string accessToken_ = "";
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public string AccessToken {
+                          get { return accessToken_; }
+                          set {
+                            accessToken_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+                          }
+                        }
+
+                        /// <summary>Field number for the "access_token_expiration_time_utc_ticks" field.</summary>
+                        public const int AccessTokenExpirationTimeUtcTicksFieldNumber = 2;
+                        private long accessTokenExpirationTimeUtcTicks_;
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public long AccessTokenExpirationTimeUtcTicks {
+                          get { return accessTokenExpirationTimeUtcTicks_; }
+                          set {
+                            accessTokenExpirationTimeUtcTicks_ = value;
+                          }
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public override bool Equals(object other) {
+                          return Equals(other as AccessTokenData);
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public bool Equals(AccessTokenData other) {
+                          if (ReferenceEquals(other, null)) {
+                            return false;
+                          }
+                          if (ReferenceEquals(other, this)) {
+                            return true;
+                          }
+                          if (AccessToken != other.AccessToken) return false;
+                          if (AccessTokenExpirationTimeUtcTicks != other.AccessTokenExpirationTimeUtcTicks) return false;
+                          return Equals(_unknownFields, other._unknownFields);
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public override int GetHashCode() {
+                          int hash = 1;
+                          if (AccessToken.Length != 0) hash ^= AccessToken.GetHashCode();
+                          if (AccessTokenExpirationTimeUtcTicks != 0L) hash ^= AccessTokenExpirationTimeUtcTicks.GetHashCode();
+                          if (_unknownFields != null) {
+                            hash ^= _unknownFields.GetHashCode();
+                          }
+                          return hash;
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public override string ToString() {
+                          return pb::JsonFormatter.ToDiagnosticString(this);
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public void WriteTo(pb::CodedOutputStream output) {
+                          output.WriteRawMessage(this);
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
+                          if (AccessToken.Length != 0) {
+                            output.WriteRawTag(10);
+                            output.WriteString(AccessToken);
+                          }
+                          if (AccessTokenExpirationTimeUtcTicks != 0L) {
+                            output.WriteRawTag(16);
+                            output.WriteInt64(AccessTokenExpirationTimeUtcTicks);
+                          }
+                          if (_unknownFields != null) {
+                            _unknownFields.WriteTo(ref output);
+                          }
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public int CalculateSize() {
+                          int size = 0;
+                          if (AccessToken.Length != 0) {
+                            size += 1 + pb::CodedOutputStream.ComputeStringSize(AccessToken);
+                          }
+                          if (AccessTokenExpirationTimeUtcTicks != 0L) {
+                            size += 1 + pb::CodedOutputStream.ComputeInt64Size(AccessTokenExpirationTimeUtcTicks);
+                          }
+                          if (_unknownFields != null) {
+                            size += _unknownFields.CalculateSize();
+                          }
+                          return size;
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public void MergeFrom(AccessTokenData other) {
+                          if (other == null) {
+                            return;
+                          }
+                          if (other.AccessToken.Length != 0) {
+                            AccessToken = other.AccessToken;
+                          }
+                          if (other.AccessTokenExpirationTimeUtcTicks != 0L) {
+                            AccessTokenExpirationTimeUtcTicks = other.AccessTokenExpirationTimeUtcTicks;
+                          }
+                          _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public void MergeFrom(pb::CodedInputStream input) {
+                          input.ReadRawMessage(this);
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        void pb::IBufferMessage.InternalMergeFrom(ref pb::ParseContext input) {
+                          uint tag;
+                          while ((tag = input.ReadTag()) != 0) {
+                            if ((tag & 7) == 4) {
+                              return;
+                            }
+                            switch(tag) {
+                              default:
+                                _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+                                break;
+                              case 10: {
+                                AccessToken = input.ReadString();
+                                break;
+                              }
+                              case 16: {
+                                AccessTokenExpirationTimeUtcTicks = input.ReadInt64();
+                                break;
+                              }
+                            }
+                          }
+                        }
+
+                    }
+
+                    [System.Diagnostics.DebuggerDisplay("{ToString(),nq}")]
+                    public sealed class IdentityId : Google.Protobuf.IMessage<Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Types.IdentityId>, Google.Protobuf.IMessage, System.IEquatable<Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Types.IdentityId>, Google.Protobuf.IDeepCloneable<Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Types.IdentityId>, Google.Protobuf.IBufferMessage
+                    {
+                        private static readonly pb::MessageParser<IdentityId> _parser = new pb::MessageParser<IdentityId>(() => new IdentityId());
+                        private pb::UnknownFieldSet _unknownFields;
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public static pb::MessageParser<IdentityId> Parser { get { return _parser; } }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public static pbr::MessageDescriptor Descriptor {
+                          get { return global::Google.Draroro.Service.Accounts.PersistedAccountsState.Types.EncryptedAccount.Descriptor.NestedTypes[1]; }
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        pbr::MessageDescriptor pb::IMessage.Descriptor {
+                          get { return Descriptor; }
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public IdentityId() {
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public IdentityId(IdentityId other) : this() {
+                          id_ = other.id_;
+                          _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public IdentityId Clone() {
+                          return new IdentityId(this);
+                        }
+
+                        /// <summary>Field number for the "id" field.</summary>
+                        public const int IdFieldNumber = 1;
+                        private string id_ = "";
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public string Id {
+                          get { return id_; }
+                          set {
+                            id_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+                          }
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public override bool Equals(object other) {
+                          return Equals(other as IdentityId);
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public bool Equals(IdentityId other) {
+                          if (ReferenceEquals(other, null)) {
+                            return false;
+                          }
+                          if (ReferenceEquals(other, this)) {
+                            return true;
+                          }
+                          if (Id != other.Id) return false;
+                          return Equals(_unknownFields, other._unknownFields);
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public override int GetHashCode() {
+                          int hash = 1;
+                          if (Id.Length != 0) hash ^= Id.GetHashCode();
+                          if (_unknownFields != null) {
+                            hash ^= _unknownFields.GetHashCode();
+                          }
+                          return hash;
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public override string ToString() {
+                          return pb::JsonFormatter.ToDiagnosticString(this);
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public void WriteTo(pb::CodedOutputStream output) {
+                          output.WriteRawMessage(this);
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
+                          if (Id.Length != 0) {
+                            output.WriteRawTag(10);
+                            output.WriteString(Id);
+                          }
+                          if (_unknownFields != null) {
+                            _unknownFields.WriteTo(ref output);
+                          }
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public int CalculateSize() {
+                          int size = 0;
+                          if (Id.Length != 0) {
+                            size += 1 + pb::CodedOutputStream.ComputeStringSize(Id);
+                          }
+                          if (_unknownFields != null) {
+                            size += _unknownFields.CalculateSize();
+                          }
+                          return size;
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public void MergeFrom(IdentityId other) {
+                          if (other == null) {
+                            return;
+                          }
+                          if (other.Id.Length != 0) {
+                            Id = other.Id;
+                          }
+                          _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        public void MergeFrom(pb::CodedInputStream input) {
+                          input.ReadRawMessage(this);
+                        }
+
+                        [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+                        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
+                        void pb::IBufferMessage.InternalMergeFrom(ref pb::ParseContext input) {
+                          uint tag;
+                          while ((tag = input.ReadTag()) != 0) {
+                            if ((tag & 7) == 4) {
+                              return;
+                            }
+                            switch(tag) {
+                              default:
+                                _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+                                break;
+                              case 10: {
+                                Id = input.ReadString();
+                                break;
+                              }
+                            }
+                          }
+                        }
+
+                    }
+
+                }
+                #endregion
+
+            }
+
+        }
+        #endregion
+
+    }
     public interface IAccessTokenProvider
     {
         System.Threading.Tasks.ValueTask<string> TryGetAccessTokenAsync(System.Threading.CancellationToken cancellationToken);
