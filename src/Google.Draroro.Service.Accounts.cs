@@ -8,7 +8,7 @@ namespace Google.Draroro.Service.Accounts
     /// Carries the scope of the account now in use, so handlers of an invalidated scope can move
     /// over to it.
     /// </summary>
-    public record SignedInWithDifferentAccountReason : Google.Draroro.Scoping.IScopeInvalidationReason, System.IEquatable<SignedInWithDifferentAccountReason>
+    public record SignedInWithDifferentAccountReason : Google.Draroro.Scoping.IScopeInvalidationReason
     {
         public Google.Draroro.Scoping.Scoped<Google.Draroro.Service.Accounts.IAccountController> NextAccountScope { get; init; }
     }
