@@ -1,7 +1,6 @@
 namespace Google.Draroro.Service.Accounts;
 
 using Google.Draroro.Scoping;
-using Google.Draroro.Utils;
 
 /// <summary>
 /// Reason for the removal of an account.
